@@ -197,6 +197,8 @@ namespace WindowsApplication1
     		// Goto stays disabled until the first calculation, so it never sends an offset before
     		// data exists.
     		menuGoto.Enabled = true;
+    		// The form's Refresh does not reach the tab pages under Mono, so the graph page repaints here.
+    		graphTab.Refresh();
     	}
     	
         public GraphWindow()

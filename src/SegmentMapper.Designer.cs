@@ -58,6 +58,7 @@ namespace WindowsApplication1
             this.menuPrompt.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.menuPrompt.Name = "menuPrompt";
             this.menuPrompt.Size = new System.Drawing.Size(700, 25);
+            this.menuPrompt.TextBox.MinimumSize = new System.Drawing.Size(700, 0);
             this.menuPrompt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.menuPrompt_KeyPress);
             // 
             // segmentList

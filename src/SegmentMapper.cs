@@ -24,8 +24,9 @@ namespace WindowsApplication1
                 scroll.Value = 0;
                 // One scroll step is one 16-byte row and 16 rows are shown, so the last step puts
                 // the final full row at the bottom of the view. Example: 4096 bytes give 256 rows
-                // and a maximum of 241.
-                scroll.Maximum = (data.Length / 16) - 15;
+                // and a maximum of 241. Data of fewer than 16 rows gives 0, and the rows past
+                // the end stay blank.
+                scroll.Maximum = Math.Max(0, (data.Length / 16) - 15);
                 scroll.Enabled = true;
                 menuPrompt.Enabled = true;
             }

@@ -76,7 +76,11 @@ namespace WindowsApplication1
 
         private void refreshSelectSegment()
         {
-
+            // Results belong to the segment and mask they were made from, so a change clears them.
+            viewASCIIText.Text = "";
+            viewIntegersData.Text = "";
+            b = null;
+            tabBitmap.Refresh();
         }
 
         private void SegmentViewer_Load(object sender, EventArgs e)
@@ -213,7 +217,7 @@ namespace WindowsApplication1
                 }
 
             }
-            Refresh();
+            tabBitmap.Refresh();
         }
 
         private Color extractColor(string method, byte[] bdata, int start, int bpp)

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using WindowsApplication1;
 using Xunit;
@@ -34,6 +35,11 @@ namespace Security.Tests
             list.Items[row].Selected = true;
         }
 
+        static string[] Rows(Form view)
+        {
+            return Ui.Get<ListView>(view, "segmentList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
         static string Text(frmMain main, string box)
         {
             return Ui.Get<TextBox>(main.sv, box).Text;
@@ -44,7 +50,7 @@ namespace Security.Tests
         {
             using (frmMain main = Start())
             {
-                Assert.Equal(12, Ui.Get<ListView>(main.sv, "segmentList").Items.Count);
+                Assert.Equal(Rows(main.sm), Rows(main.sv));
                 for (int row = 4; row < 7; row++)
                 {
                     Select(main, 0);

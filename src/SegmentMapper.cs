@@ -181,7 +181,7 @@ namespace WindowsApplication1
                         }
                         Refresh();
                     }
-                    catch (FormatException ex)
+                    catch (Exception ex)
                     {
 
                     }
@@ -245,7 +245,7 @@ namespace WindowsApplication1
 
                 if (parameters[0] == "remove")
                 {
-                    if (segmentExists(parameters[1]))
+                    if (parameters.Length > 1 && segmentExists(parameters[1]))
                     {
                         for (int i = 0; i < segments.Count; i++)
                         {

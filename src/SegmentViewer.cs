@@ -192,10 +192,12 @@ namespace WindowsApplication1
             {
                 int bpp = 16;
                 string mode = "16bpp - BBBBBGGGGGRRRRRx";
-                // The height divides the segment length by (width / 8) * 16, which is twice the
-                // width in bytes. That matches 2 bytes per pixel. Example: width 16 and 512 bytes
-                // give 16 rows.
-                b = new Bitmap(decimal.ToInt32(bitmapWidth.Value), (segment._end - segment._start + 1) / ((decimal.ToInt32(bitmapWidth.Value)/8)*bpp), PixelFormat.Format24bppRgb);
+                // The height divides the segment length by width * 16 / 8, the bytes in one row at
+                // 2 bytes per pixel, and is at least one row. Example: width 16 and 512 bytes give
+                // 16 rows.
+                if (b != null)
+                    b.Dispose();
+                b = new Bitmap(decimal.ToInt32(bitmapWidth.Value), Math.Max(1, (segment._end - segment._start + 1) / (decimal.ToInt32(bitmapWidth.Value)*bpp/8)), PixelFormat.Format24bppRgb);
                 //bits for colors
                 byte[] bdata = new byte[(segment._end - segment._start + 1) * 8];
                 for (int i = 0; i < segment._end - segment._start + 1; i++)
@@ -203,8 +205,9 @@ namespace WindowsApplication1
                     for (int i2 = 0; i2 < 8; i2++)
                     {
                         // Each byte is split into 8 flags, least significant bit first, so one
-                        // 16-bit pixel takes 16 entries in a row.
-                        bdata[i * 8 + i2] = (data[segment._start + i] & (byte)Math.Pow(2, i2)) > 0 ? (byte)1 : (byte)0;
+                        // 16-bit pixel takes 16 entries in a row. Bytes past the end of the data
+                        // count as zero.
+                        bdata[i * 8 + i2] = segment._start + i < data.Length && (data[segment._start + i] & (byte)Math.Pow(2, i2)) > 0 ? (byte)1 : (byte)0;
                     }
                 }
 

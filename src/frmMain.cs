@@ -51,6 +51,7 @@ namespace WindowsApplication1
 			freader.Read(data,0,(int)freader.Length);
 			
 			menuCurrentFile.Text = "Current File: " + freader.Name;
+			freader.Close();
 			
 			sm.data = data;
 			sm.dataValid = true;

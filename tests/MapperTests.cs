@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using WindowsApplication1;
@@ -38,6 +39,7 @@ namespace Security.Tests
                 Assert.Equal(data, main.sv.data);
                 Assert.Equal("Current File: " + path, Ui.Get<ToolStripLabel>(main, "menuCurrentFile").Text);
                 Assert.Empty(main.sm.segments);
+                File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 
                 Ui.Answer(() => Ui.Call(main, "menuOpen_Click", null, EventArgs.Empty), "Cancel");
                 Assert.Equal(data, main.sm.data);
@@ -79,7 +81,8 @@ namespace Security.Tests
                 Ui.Prompt(main, "goto ff");
                 Assert.Equal(32, Row(main));
 
-                Ui.Prompt(main, "goto 1000");
+                foreach (string ignored in new[] { "goto 1000", "goto", "goto 100000000" })
+                    Ui.Prompt(main, ignored);
                 Assert.Equal(32, Row(main));
 
                 Ui.Prompt(main, "goto ff0");
@@ -134,6 +137,7 @@ namespace Security.Tests
             {
                 Ui.Open(main, Ui.Sample());
                 Ui.Prompt(main, "add a 0 f");
+                Ui.Prompt(main, "remove");
                 Ui.Answer(() => Ui.Prompt(main, "remove a"), "No");
                 Assert.Single(main.sm.segments);
 

@@ -121,6 +121,19 @@ namespace Security.Tests
 
                 Select(main, 0);
                 Assert.Null(main.sv.b);
+
+                NumericUpDown width = Ui.Get<NumericUpDown>(main.sv, "bitmapWidth");
+                width.Value = 12;
+                Select(main, 8);
+                Ui.Call(main.sv, "bitmapDraw_Click", null, EventArgs.Empty);
+                Assert.Equal(new Size(12, 21), main.sv.b.Size);
+
+                // Shorter than a row and running past the end of the data: one row.
+                width.Value = 16;
+                Ui.Prompt(main, "add end 3f8 407");
+                Select(main, 12);
+                Ui.Call(main.sv, "bitmapDraw_Click", null, EventArgs.Empty);
+                Assert.Equal(new Size(16, 1), main.sv.b.Size);
             }
         }
     }

@@ -181,7 +181,7 @@ namespace WindowsApplication1
                         }
                         Refresh();
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
 
                     }
@@ -232,7 +232,7 @@ namespace WindowsApplication1
                                 );
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         MessageBox.Show("Bad syntax. Use the help command.", "Insight Studio");
                     }
@@ -295,7 +295,7 @@ namespace WindowsApplication1
                             }
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         MessageBox.Show("Bad syntax. Use the help command.", "Insight Studio");
                     }

@@ -156,7 +156,7 @@ namespace WindowsApplication1
                 }
                 viewIntegersData.Text = result;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // This catch also covers a missing segment, because segment is null until a row is
                 // selected.

@@ -349,22 +349,22 @@ namespace WindowsApplication1
             {
                 Segment current = (Segment)segments[i];
 
-                ListViewItem a = new ListViewItem(current._name + ":");
-                a.ForeColor = current._color;
+                ListViewItem nameItem = new ListViewItem(current._name + ":");
+                nameItem.ForeColor = current._color;
 
-                ListViewItem b = new ListViewItem(string.Format(" 0x{0:X8} -", (current._start)));
-                b.ForeColor = current._color;
+                ListViewItem startItem = new ListViewItem(string.Format(" 0x{0:X8} -", (current._start)));
+                startItem.ForeColor = current._color;
 
-                ListViewItem c = new ListViewItem(string.Format(" 0x{0:X8}", (current._end)));
-                c.ForeColor = current._color;
+                ListViewItem endItem = new ListViewItem(string.Format(" 0x{0:X8}", (current._end)));
+                endItem.ForeColor = current._color;
 
 
                 // Each segment takes exactly four list rows: name, start, end and a blank.
                 // SegmentViewer finds a segment by dividing the row index by 4, so the two lists
                 // must keep this layout.
-                segmentList.Items.Add(a);
-                segmentList.Items.Add(b);
-                segmentList.Items.Add(c);
+                segmentList.Items.Add(nameItem);
+                segmentList.Items.Add(startItem);
+                segmentList.Items.Add(endItem);
                 segmentList.Items.Add("");
             }
 

@@ -11,7 +11,7 @@ namespace WindowsApplication1
         public byte[] data;
         public bool dataValid;
         Segment segment = null;
-        public Bitmap b = null;
+        public Bitmap bitmap = null;
 
         public SegmentViewer()
         {
@@ -34,18 +34,18 @@ namespace WindowsApplication1
             {
                 Segment current = (Segment)segments[i];
 
-                ListViewItem a = new ListViewItem(current._name + ":");
-                a.ForeColor = current._color;
+                ListViewItem nameItem = new ListViewItem(current._name + ":");
+                nameItem.ForeColor = current._color;
 
-                ListViewItem b = new ListViewItem(string.Format(" 0x{0:X8} -", (current._start)));
-                b.ForeColor = current._color;
+                ListViewItem startItem = new ListViewItem(string.Format(" 0x{0:X8} -", (current._start)));
+                startItem.ForeColor = current._color;
 
-                ListViewItem c = new ListViewItem(string.Format(" 0x{0:X8}", (current._end)));
-                c.ForeColor = current._color;
+                ListViewItem endItem = new ListViewItem(string.Format(" 0x{0:X8}", (current._end)));
+                endItem.ForeColor = current._color;
 
-                segmentList.Items.Add(a);
-                segmentList.Items.Add(b);
-                segmentList.Items.Add(c);
+                segmentList.Items.Add(nameItem);
+                segmentList.Items.Add(startItem);
+                segmentList.Items.Add(endItem);
                 segmentList.Items.Add("");
             }
         }
@@ -79,7 +79,7 @@ namespace WindowsApplication1
             // Results belong to the segment and mask they were made from, so a change clears them.
             viewASCIIText.Text = "";
             viewIntegersData.Text = "";
-            b = null;
+            bitmap = null;
             tabBitmap.Refresh();
         }
 
@@ -121,7 +121,7 @@ namespace WindowsApplication1
                         if (currentAddr <= segment._end)
                         {
                             long value = 0;
-                            string value2 = "";
+                            string text = "";
                             // Bytes past the end of the data are skipped, so a value that runs off
                             // the end is built only from the bytes that exist.
                             for (int i2 = 0; i2 < int.Parse(commatokens[1]); i2++)
@@ -133,14 +133,14 @@ namespace WindowsApplication1
                                     if (commatokens[0] == "+")
                                         value = value + (data[currentAddr + i2] * (long)Math.Pow(256, i2));
                                     else
-                                        value2 = value2 + ((char)data[currentAddr + i2]);
+                                        text = text + ((char)data[currentAddr + i2]);
                                 }
                             }
 
                             if (commatokens[0] == "+")
                                 result = result + string.Format("0x{0:X8}: {1:0}", currentAddr, value) + Environment.NewLine;
                             else if (commatokens[0] == "A")
-                                result = result + string.Format("0x{0:X8}: ", currentAddr) + value2 + Environment.NewLine;
+                                result = result + string.Format("0x{0:X8}: ", currentAddr) + text + Environment.NewLine;
 
                             // The address always moves forward by the token's size, even for a
                             // kind that prints nothing.
@@ -181,8 +181,8 @@ namespace WindowsApplication1
 
         private void tabBitmap_Paint(object sender, PaintEventArgs e)
         {
-            if(b != null)
-                e.Graphics.DrawImage(b, 10, 25);
+            if(bitmap != null)
+                e.Graphics.DrawImage(bitmap, 10, 25);
         }
 
         private void bitmapDraw_Click(object sender, EventArgs e)
@@ -195,9 +195,9 @@ namespace WindowsApplication1
                 // The height divides the segment length by width * 16 / 8, the bytes in one row at
                 // 2 bytes per pixel, and is at least one row. Example: width 16 and 512 bytes give
                 // 16 rows.
-                if (b != null)
-                    b.Dispose();
-                b = new Bitmap(decimal.ToInt32(bitmapWidth.Value), Math.Max(1, (segment._end - segment._start + 1) / (decimal.ToInt32(bitmapWidth.Value)*bpp/8)), PixelFormat.Format24bppRgb);
+                if (bitmap != null)
+                    bitmap.Dispose();
+                bitmap = new Bitmap(decimal.ToInt32(bitmapWidth.Value), Math.Max(1, (segment._end - segment._start + 1) / (decimal.ToInt32(bitmapWidth.Value)*bpp/8)), PixelFormat.Format24bppRgb);
                 //bits for colors
                 byte[] bdata = new byte[(segment._end - segment._start + 1) * 8];
                 for (int i = 0; i < segment._end - segment._start + 1; i++)
@@ -211,11 +211,11 @@ namespace WindowsApplication1
                     }
                 }
 
-                for (int xOffset = 0; xOffset < b.Width; xOffset++)
+                for (int xOffset = 0; xOffset < bitmap.Width; xOffset++)
                 {
-                    for (int yOffset = 0; yOffset < b.Height; yOffset++)
+                    for (int yOffset = 0; yOffset < bitmap.Height; yOffset++)
                     {
-                        b.SetPixel(xOffset, yOffset, extractColor(mode, bdata, (yOffset * decimal.ToInt32(bitmapWidth.Value) + xOffset)*bpp, bpp));
+                        bitmap.SetPixel(xOffset, yOffset, extractColor(mode, bdata, (yOffset * decimal.ToInt32(bitmapWidth.Value) + xOffset)*bpp, bpp));
                     }
                 }
 

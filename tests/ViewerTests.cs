@@ -116,24 +116,24 @@ namespace Security.Tests
                 page.Paint += delegate { paints++; };
                 Ui.Call(main.sv, "bitmapDraw_Click", null, EventArgs.Empty);
                 Assert.True(paints > 0);
-                Assert.Equal(new Size(16, 16), main.sv.b.Size);
-                Assert.Equal(Color.FromArgb(248, 0, 248).ToArgb(), main.sv.b.GetPixel(0, 0).ToArgb());
+                Assert.Equal(new Size(16, 16), main.sv.bitmap.Size);
+                Assert.Equal(Color.FromArgb(248, 0, 248).ToArgb(), main.sv.bitmap.GetPixel(0, 0).ToArgb());
 
                 Select(main, 0);
-                Assert.Null(main.sv.b);
+                Assert.Null(main.sv.bitmap);
 
                 NumericUpDown width = Ui.Get<NumericUpDown>(main.sv, "bitmapWidth");
                 width.Value = 12;
                 Select(main, 8);
                 Ui.Call(main.sv, "bitmapDraw_Click", null, EventArgs.Empty);
-                Assert.Equal(new Size(12, 21), main.sv.b.Size);
+                Assert.Equal(new Size(12, 21), main.sv.bitmap.Size);
 
                 // Shorter than a row and running past the end of the data: one row.
                 width.Value = 16;
                 Ui.Prompt(main, "add end 3f8 407");
                 Select(main, 12);
                 Ui.Call(main.sv, "bitmapDraw_Click", null, EventArgs.Empty);
-                Assert.Equal(new Size(16, 1), main.sv.b.Size);
+                Assert.Equal(new Size(16, 1), main.sv.bitmap.Size);
             }
         }
     }

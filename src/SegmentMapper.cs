@@ -130,7 +130,7 @@ namespace WindowsApplication1
                                 s += (char)data[truescroll + (16 * j) + i];
                         }
                     }
-                    e.Graphics.DrawString(s, f, (brush), 8, 15 + (16+9) * j);
+                    e.Graphics.DrawString(s, f, brush, 8, 15 + (16+9) * j);
                 }
 
 
@@ -228,7 +228,7 @@ namespace WindowsApplication1
                             segments.Add(new Segment(parameters[1],
                                 int.Parse(parameters[2], System.Globalization.NumberStyles.AllowHexSpecifier),
                                 int.Parse(parameters[3], System.Globalization.NumberStyles.AllowHexSpecifier),
-                                (getNewColor()))
+                                getNewColor())
                                 );
                         }
                     }
@@ -352,10 +352,10 @@ namespace WindowsApplication1
                 ListViewItem nameItem = new ListViewItem(current._name + ":");
                 nameItem.ForeColor = current._color;
 
-                ListViewItem startItem = new ListViewItem(string.Format(" 0x{0:X8} -", (current._start)));
+                ListViewItem startItem = new ListViewItem(string.Format(" 0x{0:X8} -", current._start));
                 startItem.ForeColor = current._color;
 
-                ListViewItem endItem = new ListViewItem(string.Format(" 0x{0:X8}", (current._end)));
+                ListViewItem endItem = new ListViewItem(string.Format(" 0x{0:X8}", current._end));
                 endItem.ForeColor = current._color;
 
 
@@ -377,11 +377,7 @@ namespace WindowsApplication1
             // Each channel is 128 to 255, so every colour is light and the black text drawn over
             // it stays readable.
             Random r = new Random();
-            int tmp = r.Next(128, 256);
-            int tmp2 = r.Next(128, 256);
-            int tmp3 = r.Next(128, 256);
-
-            return Color.FromArgb(255, tmp, tmp2, tmp3);
+            return Color.FromArgb(255, r.Next(128, 256), r.Next(128, 256), r.Next(128, 256));
         }
 
         /// <summary>

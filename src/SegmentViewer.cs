@@ -37,10 +37,10 @@ namespace WindowsApplication1
                 ListViewItem nameItem = new ListViewItem(current._name + ":");
                 nameItem.ForeColor = current._color;
 
-                ListViewItem startItem = new ListViewItem(string.Format(" 0x{0:X8} -", (current._start)));
+                ListViewItem startItem = new ListViewItem(string.Format(" 0x{0:X8} -", current._start));
                 startItem.ForeColor = current._color;
 
-                ListViewItem endItem = new ListViewItem(string.Format(" 0x{0:X8}", (current._end)));
+                ListViewItem endItem = new ListViewItem(string.Format(" 0x{0:X8}", current._end));
                 endItem.ForeColor = current._color;
 
                 segmentList.Items.Add(nameItem);
@@ -133,7 +133,7 @@ namespace WindowsApplication1
                                     if (commatokens[0] == "+")
                                         value = value + (data[currentAddr + i2] * (long)Math.Pow(256, i2));
                                     else
-                                        text = text + ((char)data[currentAddr + i2]);
+                                        text = text + (char)data[currentAddr + i2];
                                 }
                             }
 
@@ -173,7 +173,7 @@ namespace WindowsApplication1
                 {
                     // Zero bytes are left out and every other byte is kept as a char.
                     if (addr < data.Length && data[addr] != 0)
-                        result = result + ((char)data[addr]);
+                        result = result + (char)data[addr];
                 }
                 viewASCIIText.Text = result;
             }

@@ -37,7 +37,7 @@ namespace WindowsApplication1
 			if (i >= bdata.Length)
 				continue;
 			n += 1;
-			count[(int)bdata[i]] += 1;
+			count[bdata[i]] += 1;
 		}
 		float entropy = 0.0F;
 		float x = 0.0F;
@@ -110,7 +110,6 @@ namespace WindowsApplication1
     		}
     		// significant zeros
     		UInt64 sigtotal = 0;
-    		sblock = (data.Length/256);		// segment size (large)
     		float max = 0.0f;
     		for(int i = 0; i < 16; i++)
     		{
@@ -241,15 +240,15 @@ namespace WindowsApplication1
 		if(!dataValid)
 			return;
 		
-		Pen largepen = new Pen(new SolidBrush(Color.DarkRed));
+		Pen smallpen = new Pen(new SolidBrush(Color.DarkRed));
 		Pen mediumpen = new Pen(new SolidBrush(Color.Red));
-		Pen tinypen = new Pen(new SolidBrush(Color.OrangeRed));
+		Pen largepen = new Pen(new SolidBrush(Color.OrangeRed));
 
 		// Points for 16, 64 and 256 blocks sit 32, 8 and 2 px apart.
 		for(int i = 0; i < 15; i++)
 		{
 			e.Graphics.DrawLine(
-				tinypen,
+				largepen,
 				20+32*i,330-ent_a[i]*37.5f,20+32*(i+1),330-ent_a[i+1]*37.5f
 				);
 		}
@@ -265,7 +264,7 @@ namespace WindowsApplication1
 		for(int i = 0; i < 255; i++)
 		{
 			e.Graphics.DrawLine(
-				largepen,
+				smallpen,
 				20+2*i,330-ent_c[i]*37.5f,20+2*(i+1),330-ent_c[i+1]*37.5f
 				);
 		}
@@ -306,14 +305,14 @@ namespace WindowsApplication1
 		if(!dataValid)
 			return;
 		
-		Pen largepen = new Pen(new SolidBrush(Color.Green));
+		Pen smallpen = new Pen(new SolidBrush(Color.Green));
 		Pen mediumpen = new Pen(new SolidBrush(Color.Lime));
-		Pen tinypen = new Pen(new SolidBrush(Color.LawnGreen));
+		Pen largepen = new Pen(new SolidBrush(Color.LawnGreen));
 
 		for(int i = 0; i < 15; i++)
 		{
 			e.Graphics.DrawLine(
-				tinypen,
+				largepen,
 				20+32*i,330-text_a[i]*3,20+32*(i+1),330-text_a[i+1]*3
 				);
 		}
@@ -329,7 +328,7 @@ namespace WindowsApplication1
 		for(int i = 0; i < 255; i++)
 		{
 			e.Graphics.DrawLine(
-				largepen,
+				smallpen,
 				20+2*i,330-text_c[i]*3,20+2*(i+1),330-text_c[i+1]*3
 				);
 		}
@@ -369,14 +368,14 @@ namespace WindowsApplication1
 		if(!dataValid)
 			return;
 		
-		Pen largepen = new Pen(new SolidBrush(Color.Blue));
+		Pen smallpen = new Pen(new SolidBrush(Color.Blue));
 		Pen mediumpen = new Pen(new SolidBrush(Color.CornflowerBlue));
-		Pen tinypen = new Pen(new SolidBrush(Color.Cyan));
+		Pen largepen = new Pen(new SolidBrush(Color.Cyan));
 
 		for(int i = 0; i < 15; i++)
 		{
 			e.Graphics.DrawLine(
-				tinypen,
+				largepen,
 				20+32*i,330-zero_a[i]*3,20+32*(i+1),330-zero_a[i+1]*3
 				);
 		}
@@ -392,7 +391,7 @@ namespace WindowsApplication1
 		for(int i = 0; i < 255; i++)
 		{
 			e.Graphics.DrawLine(
-				largepen,
+				smallpen,
 				20+2*i,330-zero_c[i]*3,20+2*(i+1),330-zero_c[i+1]*3
 				);
 		}
